@@ -1,0 +1,50 @@
+using System;
+
+#region #190 支持init
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>
+    /// Kept internal so each assembly carries its own copy without clashing with other assemblies.
+    /// </summary>
+    internal sealed class IsReadOnlyAttribute : Attribute { }
+}
+#endregion
+
+#region #237 支持null检查
+namespace Microsoft.CodeAnalysis
+{
+    internal sealed class EmbeddedAttribute : Attribute { }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(validOn: AttributeTargets.Class | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Event |
+        AttributeTargets.Parameter | AttributeTargets.ReturnValue | AttributeTargets.GenericParameter,
+        AllowMultiple = false, Inherited = false)]
+    internal sealed partial class NullableAttribute : Attribute
+    {
+        /// <summary>
+        /// A single flag is wrapped in a one-element array, so readers always find an array,
+        /// whichever constructor the compiler chose.
+        /// </summary>
+        public NullableAttribute(Byte b) => NullableFlags = [b];
+        public NullableAttribute(Byte[] b) => NullableFlags = b;
+    }
+
+    [AttributeUsage(validOn: AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface | AttributeTargets.Delegate | AttributeTargets.Method,
+        AllowMultiple = false, Inherited = false)]
+    internal sealed partial class NullableContextAttribute : Attribute
+    {
+        public NullableContextAttribute(Byte b) => Flag = b;
+    }
+
+    [AttributeUsage(AttributeTargets.Module, AllowMultiple = false, Inherited = false)]
+    internal sealed partial class RefSafetyRulesAttribute : Attribute
+    {
+        /// <summary>
+        /// The compiler writes the module's ref safety rules version here.
+        /// </summary>
+        public RefSafetyRulesAttribute(Int32 b) => Version = b;
+    }
+}
+#endregion
