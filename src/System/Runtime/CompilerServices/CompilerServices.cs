@@ -23,6 +23,9 @@ namespace System.Runtime.CompilerServices
         AllowMultiple = false, Inherited = false)]
     internal sealed partial class NullableAttribute : Attribute
     {
+        /// <summary>The nullable flags, one per type in the signature.</summary>
+        public readonly Byte[] NullableFlags;
+
         /// <summary>
         /// A single flag is wrapped in a one-element array, so readers always find an array,
         /// whichever constructor the compiler chose.
@@ -35,12 +38,18 @@ namespace System.Runtime.CompilerServices
         AllowMultiple = false, Inherited = false)]
     internal sealed partial class NullableContextAttribute : Attribute
     {
+        /// <summary>The default nullable flag of the members within.</summary>
+        public readonly Byte Flag;
+
         public NullableContextAttribute(Byte b) => Flag = b;
     }
 
     [AttributeUsage(AttributeTargets.Module, AllowMultiple = false, Inherited = false)]
     internal sealed partial class RefSafetyRulesAttribute : Attribute
     {
+        /// <summary>The ref safety rules version.</summary>
+        public readonly Int32 Version;
+
         /// <summary>
         /// The compiler writes the module's ref safety rules version here.
         /// </summary>
