@@ -20,6 +20,7 @@ public class AttributeTests
         Assert.Equal((Byte)1, Field(Own("NullableContextAttribute"), typeof(IMyDbCache), "Flag"));
         var nullable = Own("NullableAttribute");
         Assert.Equal(new Byte[] { 0 }, Field(nullable, nullable, "NullableFlags"));
+        Assert.NotNull(Own("IsExternalInit"));
     }
 
     [Fact]

@@ -7,6 +7,11 @@ namespace System.Runtime.CompilerServices
     /// Kept internal so each assembly carries its own copy without clashing with other assemblies.
     /// </summary>
     internal sealed class IsReadOnlyAttribute : Attribute { }
+
+    /// <summary>
+    /// Lets the compiler write init accessors, which frameworks such as netstandard2.0 lack.
+    /// </summary>
+    internal static class IsExternalInit { }
 }
 #endregion
 
