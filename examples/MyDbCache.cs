@@ -5,8 +5,9 @@ using XCode.Extension;
 IMyDbCache[] entries = [new MyDbCache("user", "Alice", 1), new MyDbCache("role", "admin", 24)];
 entries[0]["Value"] = "Bob";
 foreach (var e in entries) Console.WriteLine($"{e.Name} = {e.Value}, {e.CreateTime} - {e.ExpiredTime}");
+var context = new NullabilityInfoContext();
 foreach (var p in typeof(IMyDbCache).GetProperties())
-    Console.WriteLine($"{p.Name}: {new NullabilityInfoContext().Create(p).ReadState}");
+    Console.WriteLine($"{p.Name}: {context.Create(p).ReadState}");
 
 class MyDbCache(String name, String text, Int32 hours) : IMyDbCache
 {
