@@ -35,8 +35,8 @@ namespace System.Runtime.CompilerServices
         /// A single flag is wrapped in a one-element array, so readers always find an array,
         /// whichever constructor the compiler chose.
         /// </summary>
-        public NullableAttribute(Byte b) => NullableFlags = [b];
-        public NullableAttribute(Byte[] b) => NullableFlags = b;
+        public NullableAttribute(Byte flag) => NullableFlags = [flag];
+        public NullableAttribute(Byte[] flags) => NullableFlags = flags;
     }
 
     [AttributeUsage(validOn: AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface | AttributeTargets.Delegate | AttributeTargets.Method,
@@ -46,7 +46,7 @@ namespace System.Runtime.CompilerServices
         /// <summary>The default nullable flag of the members within.</summary>
         public readonly Byte Flag;
 
-        public NullableContextAttribute(Byte b) => Flag = b;
+        public NullableContextAttribute(Byte flag) => Flag = flag;
     }
 
     [AttributeUsage(AttributeTargets.Module, AllowMultiple = false, Inherited = false)]
@@ -58,7 +58,7 @@ namespace System.Runtime.CompilerServices
         /// <summary>
         /// The compiler writes the module's ref safety rules version here.
         /// </summary>
-        public RefSafetyRulesAttribute(Int32 b) => Version = b;
+        public RefSafetyRulesAttribute(Int32 version) => Version = version;
     }
 }
 #endregion
